@@ -1,0 +1,9 @@
+namespace Lorroro.Services
+{
+	public class IService
+	{
+		public IService()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace MyMusicQuiz.Actions
+{
+	using System;
+
+	/// <summary>
+	/// Action type with no members of its own here.
+	/// </summary>
+	public class PlayLongerAction : Action
+	{
+	}
+}

@@ -1,0 +1,12 @@
+namespace MyMusicQuiz.Actions
+{
+	using System;
+
+	public class ToggleIncorrectAnswerAction : Action
+	{
+		/// <summary>
+		/// Position of the answer whose incorrect marking is toggled.
+		/// </summary>
+		private int answerIndex;
+	}
+}

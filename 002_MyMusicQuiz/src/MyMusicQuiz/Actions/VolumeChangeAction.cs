@@ -1,0 +1,12 @@
+namespace MyMusicQuiz.Actions
+{
+	using System;
+
+	public class VolumeChangeAction : Action
+	{
+		/// <summary>
+		/// Signed step applied to the volume.
+		/// </summary>
+		private int volumeChange;
+	}
+}

@@ -1,0 +1,15 @@
+namespace MyMusicQuiz.Audio
+{
+	using System.Collections.Generic;
+
+	/// <summary>
+	/// Names the audit event and lists the tracks it covered.
+	/// </summary>
+	public class QuestionAuditEventArgs
+	{
+		private QuestionPlayer.QuestionAuditEvents auditEvent;
+		public List<TrackAuditInfo> TrackAuditList;
+
+		public QuestionPlayer.QuestionAuditEvents AuditEvent { get; }
+	}
+}
