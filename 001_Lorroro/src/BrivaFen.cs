@@ -56,6 +56,8 @@ public partial class License2
 
 	public delegate bool CheckConfirmationCodeEventHandler(string harwareID, string confirmationCode);
 	public delegate string InvalidateLicenseEventHandler();
+	public delegate void LoadLicenseEventHandler(byte[] license);
+	public delegate bool ReactivateLicenseEventHandler(string code);
 
 	private License2()
 	{

@@ -21,7 +21,7 @@ public partial class LicenseStatus
 	private static int numberOfUses;
 	private static int numberOfInstances;
 	private static int numberOfUsesCurrent;
-	private static b evaluationType;
+	private static LimitType evaluationType;
 	private static System.DateTime expirationDate;
 	private static SortedList keyValueList;
 	private static byte[] license;
@@ -51,7 +51,7 @@ public partial class LicenseStatus
 		numberOfInstances = 0;
 		// Uses count starts at 1, matching the default allowed uses of 1.
 		numberOfUsesCurrent = 1;
-		evaluationType = b.Trial_Days;
+		evaluationType = LimitType.Trial_Days;
 		// Expiration defaults to the moment the class is first touched.
 		expirationDate = DateTime.Now;
 		keyValueList = new SortedList();
@@ -342,7 +342,7 @@ public partial class LicenseStatus
 		}
 	}
 
-	public static b Evaluation_Type
+	public static LimitType Evaluation_Type
 	{
 		get
 		{
@@ -393,4 +393,8 @@ public partial class LicenseStatus
 	public delegate bool CheckConfirmationCodeEventHandler(string harwareID, string confirmationCode);
 
 	public delegate string InvalidateLicenseEventHandler();
+
+	public delegate void LoadLicenseEventHandler(byte[] license);
+
+	public delegate bool ReactivateLicenseEventHandler(string code);
 }

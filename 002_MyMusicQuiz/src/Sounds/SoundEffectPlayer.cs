@@ -1,6 +1,5 @@
 namespace Sounds
 {
-	using Lorroro.Utilities;
 	using log4net;
 	using System.Media;
 	using System.Reflection;

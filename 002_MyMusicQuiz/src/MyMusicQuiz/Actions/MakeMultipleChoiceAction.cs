@@ -10,5 +10,9 @@ namespace MyMusicQuiz.Actions
         private int value;
         private bool firstOption;
         private bool secondOption;
+
+        public override void run()
+        {
+        }
     }
 }

@@ -7,5 +7,8 @@ namespace MyMusicQuiz.Actions
 	/// </summary>
 	public class PlayWholeTrackAction : Action
 	{
+		public override void run()
+		{
+		}
 	}
 }

@@ -9,5 +9,9 @@ namespace MyMusicQuiz.Actions
     public class ReducePointValueAction : Action
     {
         private ScoreReducer scoreReducer;
+
+        public override void run()
+        {
+        }
     }
 }

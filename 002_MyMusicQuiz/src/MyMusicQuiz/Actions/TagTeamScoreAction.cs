@@ -8,5 +8,9 @@ namespace MyMusicQuiz.Actions
 		/// Identifies which team the score applies to.
 		/// </summary>
 		private int teamNumber;
+
+		public override void run()
+		{
+		}
 	}
 }

@@ -8,5 +8,9 @@ namespace MyMusicQuiz.Actions
 		/// Position of the answer whose incorrect marking is toggled.
 		/// </summary>
 		private int answerIndex;
+
+		public override void run()
+		{
+		}
 	}
 }

@@ -8,5 +8,9 @@ namespace MyMusicQuiz.Actions
 		/// Signed step applied to the volume.
 		/// </summary>
 		private int volumeChange;
+
+		public override void run()
+		{
+		}
 	}
 }

@@ -1,6 +1,5 @@
 namespace MyMusicQuiz.Application
 {
-	using Lorroro.Utilities;
 	using log4net;
 	using System.Reflection;
 	using System.Windows.Forms;
@@ -12,6 +11,13 @@ namespace MyMusicQuiz.Application
 		static AppStartup()
 		{
 			log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+		}
+
+		[System.STAThread]
+		public static void Main()
+		{
+			System.Windows.Forms.Application.EnableVisualStyles();
+			System.Windows.Forms.Application.Run(new UI.Welcome());
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Utilities.Misc;
 
 using log4net;
 using log4net.Config;

@@ -1,7 +1,6 @@
 namespace MyMusicQuiz.Audio
 {
 	using Lorroro.Services;
-	using Lorroro.Utilities;
 	using log4net;
 	using System.Collections.Generic;
 	using System.Reflection;
@@ -47,5 +46,50 @@ namespace MyMusicQuiz.Audio
 		}
 
 		public List<string> AvailablePlaylists { get; }
+
+		public PlayList GetPlaylist(Structure.StructureElement.PlaylistType type, string playlistName)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public MediaTrackInfo TrackInfo(PlayList playlist, int track)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void CreatePlaylistFromPath(string playlistName, string path)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DeletePlaylist(string playlistName)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void PrimeTrack()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Play()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Stop()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Volume(int level)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Dispose()
+		{
+			throw new System.NotImplementedException();
+		}
 	}
 }

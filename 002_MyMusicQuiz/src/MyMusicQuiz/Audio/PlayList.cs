@@ -1,6 +1,5 @@
 namespace MyMusicQuiz.Audio
 {
-	using Lorroro.Utilities;
 	using log4net;
 	using System;
 	using System.Collections.Generic;

@@ -1,0 +1,9 @@
+namespace MyMusicQuiz.Audio
+{
+	/// <summary>
+	/// How one clip of a track is played.
+	/// </summary>
+	public class TrackPlayProperties
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace MyMusicQuiz.Audio
+{
+	/// <summary>
+	/// Plays one clip with its own media player.
+	/// </summary>
+	public class TrackPlayer
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace MyMusicQuiz.Designer
+{
+	/// <summary>
+	/// The quiz being designed.
+	/// </summary>
+	public class DesignerQuizParams
+	{
+	}
+}

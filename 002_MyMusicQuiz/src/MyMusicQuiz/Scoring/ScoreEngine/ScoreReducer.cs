@@ -1,0 +1,9 @@
+namespace MyMusicQuiz.Scoring.ScoreEngine
+{
+	/// <summary>
+	/// Takes a percentage off a point value.
+	/// </summary>
+	public class ScoreReducer
+	{
+	}
+}

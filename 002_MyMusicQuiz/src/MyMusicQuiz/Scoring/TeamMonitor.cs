@@ -1,0 +1,9 @@
+namespace MyMusicQuiz.Scoring
+{
+	/// <summary>
+	/// Holds the teams taking part.
+	/// </summary>
+	public class TeamMonitor
+	{
+	}
+}
