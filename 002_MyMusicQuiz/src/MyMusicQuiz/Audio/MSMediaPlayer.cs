@@ -2,6 +2,8 @@ namespace MyMusicQuiz.Audio
 {
 	using Lorroro.Services;
 	using log4net;
+	using MyMusicQuiz.Structure;
+	using System;
 	using System.Collections.Generic;
 	using System.Reflection;
 	using System.Runtime.InteropServices;
@@ -17,7 +19,10 @@ namespace MyMusicQuiz.Audio
 		private static readonly ILog log;
 		private WindowsMediaPlayer player;
 		private TrackPlayProperties trackProperties;
-		private Dictionary<string, IWMPPlaylist> mediaPlaylists;
+		/// <summary>
+		/// Shared, so that every player finds the tracks of the playlists that the media info gave out.
+		/// </summary>
+		private static Dictionary<string, IWMPPlaylist> mediaPlaylists = new Dictionary<string, IWMPPlaylist>();
 		private Dictionary<string, PlayList> playLists;
 		private string[] primaryNames;
 		private string[] secondaryNames;
@@ -45,51 +50,104 @@ namespace MyMusicQuiz.Audio
 			}
 		}
 
-		public List<string> AvailablePlaylists { get; }
-
-		public PlayList GetPlaylist(Structure.StructureElement.PlaylistType type, string playlistName)
+		public List<string> AvailablePlaylists
 		{
-			throw new System.NotImplementedException();
+			get
+			{
+				return new List<string>(this.player.getPlaylistNames());
+			}
+		}
+
+		public MSMediaPlayer()
+		{
+			this.player = new WindowsMediaPlayer();
+		}
+
+		public PlayList GetPlaylist(StructureElement.PlaylistType type, string playlistName)
+		{
+			IWMPPlaylist media;
+			switch (type)
+			{
+				case StructureElement.PlaylistType.Playlist:
+					media = this.player.getByName(playlistName);
+					if (media == null)
+					{
+						throw new ArgumentException("There is no playlist named " + playlistName);
+					}
+					break;
+				case StructureElement.PlaylistType.Years:
+					string[] years = playlistName.Split('-');
+					int from = int.Parse(years[0]);
+					int to = int.Parse(years[years.Length - 1]);
+					IWMPPlaylist all = this.player.getAll();
+					media = this.player.newPlaylist(playlistName, "");
+					for (int i = 0; i < all.count; i++)
+					{
+						int year;
+						if (int.TryParse(all.get_Item(i).getItemInfo("Year"), out year) && year >= from && year <= to)
+						{
+							media.appendItem(all.get_Item(i));
+						}
+					}
+					break;
+				default:
+					media = this.player.getAll();
+					break;
+			}
+			mediaPlaylists[media.name] = media;
+			return new PlayList(type, media.name, media.count);
 		}
 
 		public MediaTrackInfo TrackInfo(PlayList playlist, int track)
 		{
-			throw new System.NotImplementedException();
+			IWMPMedia media = mediaPlaylists[playlist.Name].get_Item(track);
+			return new MediaTrackInfo
+			{
+				PlaylistName = playlist.Name,
+				TrackNumber = track,
+				Length = media.duration,
+				Name = media.name,
+				Artist = media.getItemInfo("Artist"),
+				Album = media.getItemInfo("Album")
+			};
 		}
 
 		public void CreatePlaylistFromPath(string playlistName, string path)
 		{
-			throw new System.NotImplementedException();
+			this.player.addPlaylist(this.player.newPlaylist(playlistName, path));
 		}
 
 		public void DeletePlaylist(string playlistName)
 		{
-			throw new System.NotImplementedException();
+			this.player.removePlaylist(playlistName);
 		}
 
 		public void PrimeTrack()
 		{
-			throw new System.NotImplementedException();
+			MediaTrackInfo track = this.trackProperties.Track;
+			this.player.URL = mediaPlaylists[track.PlaylistName].get_Item(track.TrackNumber).sourceURL;
+			this.player.currentPosition = this.trackProperties.StartPosition;
+			this.player.rate = this.trackProperties.Rate;
 		}
 
 		public void Play()
 		{
-			throw new System.NotImplementedException();
+			this.player.play();
 		}
 
 		public void Stop()
 		{
-			throw new System.NotImplementedException();
+			this.player.stop();
 		}
 
 		public void Volume(int level)
 		{
-			throw new System.NotImplementedException();
+			this.player.volume = level;
 		}
 
 		public void Dispose()
 		{
-			throw new System.NotImplementedException();
+			this.player.close();
 		}
 	}
 }

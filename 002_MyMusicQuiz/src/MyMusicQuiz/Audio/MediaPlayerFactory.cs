@@ -14,12 +14,36 @@ namespace MyMusicQuiz.Audio
 			mediaInfo = null;
 		}
 
-		/// <summary>
-		/// Auto-properties keep their own storage, so they do not read the fields set in the static
-		/// constructor.
-		/// </summary>
-		public static string PlayerType { get; set; }
+		public static string PlayerType
+		{
+			get { return playerType; }
+			set { playerType = value; }
+		}
 
-		public static string InfoType { get; set; }
+		public static string InfoType
+		{
+			get { return infoType; }
+			set { infoType = value; }
+		}
+
+		/// <summary>
+		/// A new player of PlayerType.
+		/// </summary>
+		public static IMediaPlayer GetMediaPlayer()
+		{
+			return (IMediaPlayer)System.Activator.CreateInstance(System.Type.GetType(playerType, true));
+		}
+
+		/// <summary>
+		/// The one media info of InfoType, made on the first call.
+		/// </summary>
+		public static IMediaInfo GetMediaInfo()
+		{
+			if (mediaInfo == null)
+			{
+				mediaInfo = (IMediaInfo)System.Activator.CreateInstance(System.Type.GetType(infoType, true));
+			}
+			return mediaInfo;
+		}
 	}
 }

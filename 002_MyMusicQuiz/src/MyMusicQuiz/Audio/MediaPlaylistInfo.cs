@@ -5,8 +5,16 @@ namespace MyMusicQuiz.Audio
 		private string playlistName;
 		private int numTracks;
 
-		public string PlaylistName { get; set; }
+		public string PlaylistName
+		{
+			get { return this.playlistName; }
+			set { this.playlistName = value; }
+		}
 
-		public int NumTracks { get; set; }
+		public int NumTracks
+		{
+			get { return this.numTracks; }
+			set { this.numTracks = value; }
+		}
 	}
 }

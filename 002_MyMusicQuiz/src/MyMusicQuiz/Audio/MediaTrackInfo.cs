@@ -12,16 +12,40 @@ namespace MyMusicQuiz.Audio
 		private string artist;
 		private string album;
 
-		public string PlaylistName { get; set; }
+		public string PlaylistName
+		{
+			get { return this.playlistName; }
+			set { this.playlistName = value; }
+		}
 
-		public int TrackNumber { get; set; }
+		public int TrackNumber
+		{
+			get { return this.trackNumber; }
+			set { this.trackNumber = value; }
+		}
 
-		public double Length { get; set; }
+		public double Length
+		{
+			get { return this.length; }
+			set { this.length = value; }
+		}
 
-		public string Name { get; set; }
+		public string Name
+		{
+			get { return this.name; }
+			set { this.name = value; }
+		}
 
-		public string Artist { get; set; }
+		public string Artist
+		{
+			get { return this.artist; }
+			set { this.artist = value; }
+		}
 
-		public string Album { get; set; }
+		public string Album
+		{
+			get { return this.album; }
+			set { this.album = value; }
+		}
 	}
 }

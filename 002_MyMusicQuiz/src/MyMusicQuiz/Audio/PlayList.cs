@@ -31,14 +31,66 @@ namespace MyMusicQuiz.Audio
 			log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 		}
 
-		public MyMusicQuiz.Structure.StructureElement.PlaylistType Type { get; set; }
+		public PlayList(StructureElement.PlaylistType type, string name, int trackCount)
+		{
+			this.type = type;
+			this.name = name;
+			this.trackCount = trackCount;
+			this.usedTracks = new Dictionary<int, object>();
+			this.random = new Random();
+		}
 
-		public string Name { get; set; }
+		public MyMusicQuiz.Structure.StructureElement.PlaylistType Type
+		{
+			get { return this.type; }
+			set { this.type = value; }
+		}
 
-		public int TrackCount { get; set; }
+		public string Name
+		{
+			get { return this.name; }
+			set { this.name = value; }
+		}
 
-		public int NextRandomTrackNumber { get; }
+		public int TrackCount
+		{
+			get { return this.trackCount; }
+			set { this.trackCount = value; }
+		}
 
-		public int NextSequentialTrackNumber { get; }
+		/// <summary>
+		/// A track not used yet; the used ones are forgotten once TrackFactor of the tracks were used.
+		/// </summary>
+		public int NextRandomTrackNumber
+		{
+			get
+			{
+				if (this.usedTracks.Count >= this.trackCount * TrackFactor)
+				{
+					this.usedTracks.Clear();
+				}
+				int track;
+				do
+				{
+					track = this.random.Next(this.trackCount);
+				}
+				while (this.usedTracks.ContainsKey(track));
+				this.usedTracks[track] = null;
+				this.currentTrack = track;
+				return track;
+			}
+		}
+
+		/// <summary>
+		/// The track after the current one, starting again after the last.
+		/// </summary>
+		public int NextSequentialTrackNumber
+		{
+			get
+			{
+				this.currentTrack = this.currentTrack == null || this.currentTrack + 1 >= this.trackCount ? 0 : this.currentTrack + 1;
+				return this.currentTrack.Value;
+			}
+		}
 	}
 }

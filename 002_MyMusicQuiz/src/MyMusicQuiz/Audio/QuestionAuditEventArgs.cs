@@ -10,6 +10,15 @@ namespace MyMusicQuiz.Audio
 		private QuestionPlayer.QuestionAuditEvents auditEvent;
 		public List<TrackAuditInfo> TrackAuditList;
 
-		public QuestionPlayer.QuestionAuditEvents AuditEvent { get; }
+		public QuestionAuditEventArgs(QuestionPlayer.QuestionAuditEvents auditEvent, List<TrackAuditInfo> trackAuditList)
+		{
+			this.auditEvent = auditEvent;
+			this.TrackAuditList = trackAuditList;
+		}
+
+		public QuestionPlayer.QuestionAuditEvents AuditEvent
+		{
+			get { return this.auditEvent; }
+		}
 	}
 }

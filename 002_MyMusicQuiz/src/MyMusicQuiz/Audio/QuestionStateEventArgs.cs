@@ -13,8 +13,22 @@ namespace MyMusicQuiz.Audio
 		public List<MediaTrackInfo> wrongTrackList;
 		private Exception questionException;
 
-		public QuestionPlayer.QuestionStates State { get; }
+		public QuestionStateEventArgs(QuestionPlayer.QuestionStates state, List<MediaTrackInfo> trackInfoList, List<MediaTrackInfo> wrongTrackList, Exception questionException)
+		{
+			this.state = state;
+			this.trackInfoList = trackInfoList;
+			this.wrongTrackList = wrongTrackList;
+			this.questionException = questionException;
+		}
 
-		public Exception QuestionException { get; }
+		public QuestionPlayer.QuestionStates State
+		{
+			get { return this.state; }
+		}
+
+		public Exception QuestionException
+		{
+			get { return this.questionException; }
+		}
 	}
 }
