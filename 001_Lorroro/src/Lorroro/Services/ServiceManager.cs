@@ -13,6 +13,40 @@ namespace Lorroro.Services
 		private static object syncLock = new object();
 		private static ServiceManager sm = null;
 
-		public static ServiceManager Instance { get; }
+		public static ServiceManager Instance
+		{
+			get
+			{
+				lock (syncLock)
+				{
+					if (sm == null)
+					{
+						sm = new ServiceManager();
+					}
+					return sm;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Keeps the service, in place of an earlier one of its type.
+		/// </summary>
+		public void AddService(IService service)
+		{
+			lock (syncLock)
+			{
+				serviceList.Remove(serviceList2[service.GetType()]);
+				serviceList.Add(service);
+				serviceList2[service.GetType()] = service;
+			}
+		}
+
+		public IService GetService(System.Type type)
+		{
+			lock (syncLock)
+			{
+				return (IService)serviceList2[type];
+			}
+		}
 	}
 }

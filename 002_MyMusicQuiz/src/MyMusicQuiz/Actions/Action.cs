@@ -1,4 +1,6 @@
 using System;
+using Lorroro.Services;
+using MyMusicQuiz.Game;
 
 namespace MyMusicQuiz.Actions
 {
@@ -8,5 +10,13 @@ namespace MyMusicQuiz.Actions
     public abstract class Action
     {
         public abstract void run();
+
+        /// <summary>
+        /// The game that the host's commands act on.
+        /// </summary>
+        protected static GameController Game
+        {
+            get { return (GameController)ServiceManager.Instance.GetService(typeof(GameController)); }
+        }
     }
 }

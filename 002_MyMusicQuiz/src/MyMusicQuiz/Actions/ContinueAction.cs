@@ -3,12 +3,13 @@ namespace MyMusicQuiz.Actions
 	using System;
 
 	/// <summary>
-	/// Concrete action type with no members of its own here.
+	/// Runs Continue on the game.
 	/// </summary>
 	public class ContinueAction : Action
 	{
 		public override void run()
 		{
+			Game.Continue();
 		}
 	}
 }

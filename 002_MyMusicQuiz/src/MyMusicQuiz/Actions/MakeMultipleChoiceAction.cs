@@ -11,8 +11,19 @@ namespace MyMusicQuiz.Actions
         private bool firstOption;
         private bool secondOption;
 
+        /// <summary>
+        /// value choices, shown by title (firstOption), by artist (secondOption) or both.
+        /// </summary>
+        public MakeMultipleChoiceAction(int value, bool firstOption, bool secondOption)
+        {
+            this.value = value;
+            this.firstOption = firstOption;
+            this.secondOption = secondOption;
+        }
+
         public override void run()
         {
+            Game.MakeMultipleChoice(this.value, this.firstOption, this.secondOption);
         }
     }
 }

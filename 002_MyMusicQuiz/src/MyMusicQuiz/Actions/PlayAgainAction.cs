@@ -3,12 +3,13 @@ namespace MyMusicQuiz.Actions
 	using System;
 
 	/// <summary>
-	/// Action type with no members of its own here.
+	/// Runs PlayAgain on the game.
 	/// </summary>
 	public class PlayAgainAction : Action
 	{
 		public override void run()
 		{
+			Game.PlayAgain();
 		}
 	}
 }

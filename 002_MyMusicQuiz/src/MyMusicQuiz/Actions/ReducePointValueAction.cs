@@ -10,8 +10,14 @@ namespace MyMusicQuiz.Actions
     {
         private ScoreReducer scoreReducer;
 
+        public ReducePointValueAction(ScoreReducer scoreReducer)
+        {
+            this.scoreReducer = scoreReducer;
+        }
+
         public override void run()
         {
+            Game.ReducePointValue(this.scoreReducer);
         }
     }
 }

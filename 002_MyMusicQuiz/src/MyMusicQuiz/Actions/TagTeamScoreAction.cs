@@ -9,8 +9,14 @@ namespace MyMusicQuiz.Actions
 		/// </summary>
 		private int teamNumber;
 
+		public TagTeamScoreAction(int teamNumber)
+		{
+			this.teamNumber = teamNumber;
+		}
+
 		public override void run()
 		{
+			Game.TagTeamScore(this.teamNumber);
 		}
 	}
 }

@@ -9,8 +9,14 @@ namespace MyMusicQuiz.Actions
 		/// </summary>
 		private int answerIndex;
 
+		public ToggleIncorrectAnswerAction(int answerIndex)
+		{
+			this.answerIndex = answerIndex;
+		}
+
 		public override void run()
 		{
+			Game.ToggleIncorrectAnswer(this.answerIndex);
 		}
 	}
 }

@@ -9,8 +9,14 @@ namespace MyMusicQuiz.Actions
 		/// </summary>
 		private int volumeChange;
 
+		public VolumeChangeAction(int volumeChange)
+		{
+			this.volumeChange = volumeChange;
+		}
+
 		public override void run()
 		{
+			Game.VolumeChange(this.volumeChange);
 		}
 	}
 }
