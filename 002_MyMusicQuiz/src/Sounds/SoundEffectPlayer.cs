@@ -17,5 +17,38 @@ namespace Sounds
 			// One logger per type, named after the declaring class.
 			log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 		}
+
+		/// <summary>
+		/// The sounds of a right and a wrong answer, from the Sounds folder beside the program.
+		/// </summary>
+		public SoundEffectPlayer()
+		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SoundEffectPlayer).Assembly.Location), "Sounds");
+			this.firstSound = new SoundPlayer(System.IO.Path.Combine(folder, "correct.wav"));
+			this.secondSound = new SoundPlayer(System.IO.Path.Combine(folder, "wrong.wav"));
+		}
+
+		public void PlayFirstSound()
+		{
+			Play(this.firstSound);
+		}
+
+		public void PlaySecondSound()
+		{
+			Play(this.secondSound);
+		}
+
+		private static void Play(SoundPlayer sound)
+		{
+			// The quiz goes on without its sound effects where there is no sound device.
+			try
+			{
+				sound.Play();
+			}
+			catch (System.Exception e)
+			{
+				log.Warn("Sound effect not played", e);
+			}
+		}
 	}
 }

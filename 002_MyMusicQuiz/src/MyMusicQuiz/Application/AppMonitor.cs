@@ -19,5 +19,21 @@ namespace MyMusicQuiz.Application
 		private bool firstFlag;
 		private bool secondFlag;
 		private AppMonitorInfo monitorInfo;
+
+		/// <summary>
+		/// Continue answers OK, Exit Cancel.
+		/// </summary>
+		public AppMonitor(AppMonitorInfo monitorInfo)
+		{
+			this.monitorInfo = monitorInfo;
+			this.messageLabel = new ELRichLabel { Text = monitorInfo.EMsg + "\n" + monitorInfo.LInfo, Dock = DockStyle.Fill };
+			this.firstButton = new ELButton { Text = "Continue", DialogResult = DialogResult.OK, Dock = DockStyle.Left };
+			this.secondButton = new ELButton { Text = "Exit", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
+			this.panel = new ELPanel { Dock = DockStyle.Bottom, Height = 30 };
+			this.panel.Controls.AddRange(new Control[] { this.firstButton, this.secondButton });
+			this.Controls.AddRange(new Control[] { this.messageLabel, this.panel });
+			this.Text = "MyMusicQuiz";
+			this.ClientSize = new System.Drawing.Size(360, 120);
+		}
 	}
 }

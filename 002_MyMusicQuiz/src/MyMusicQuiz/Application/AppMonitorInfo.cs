@@ -10,6 +10,17 @@ namespace MyMusicQuiz.Application
 		private string errorMessage;
 		private string licenseInfo;
 
+		/// <summary>
+		/// Reads License2 as it is now.
+		/// </summary>
+		public AppMonitorInfo()
+		{
+			this.fr = License2.Licensed;
+			this.vt = License2.Evaluation_Lock_Enabled;
+			this.licenseInfo = "Hardware ID: " + License2.HardwareID + "\nEvaluation: " + License2.Evaluation_Time_Current + " of " + License2.Evaluation_Time + " (" + License2.Evaluation_Type + ")";
+			this.errorMessage = this.fr ? "" : this.vt ? "This copy is not licensed: it runs for evaluation." : "This copy is not licensed.";
+		}
+
 		public bool Vt
 		{
 			get

@@ -16,7 +16,7 @@ using StructureElement = MyMusicQuiz.Structure.StructureElement;
 
 namespace MyMusicQuiz.UI
 {
-    public class DesignAQuiz : UserControl
+    public partial class DesignAQuiz : UserControl
     {
         private const string ALL_MUSIC = "< All Music >";
         private const string UNTITLED = "< untitled >";
@@ -74,6 +74,34 @@ namespace MyMusicQuiz.UI
         private string _selectedDirectory;
         private bool _selectionComplete;
         private Quiz q;
+
+        private void InitializeComponent()
+        {
+            this.lbl_CurrQuizName = new ELLabel { Text = UNTITLED };
+            this.entryBox_qname = new ELEntryBox();
+            this.btn_LoadAQuiz = new ELButton { Text = "Load the quiz of this name" };
+            this.entryBox_qQestionCount = new ELEntryBox { Text = "10" };
+            this.cmb_qType = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            this.mode1_cmb_qType = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = System.Enum.GetValues(typeof(StructureElement.TrackOrder)) };
+            this.qtypes_cmb_qType = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = System.Enum.GetValues(typeof(StructureElement.SoundbitePosition)) };
+            this.btn_NextDiffSection = new ELButton { Text = "Next round" };
+            this.eLLabel1 = new ELLabel { Text = "Rounds" };
+            this.elListBox1 = new ELListBox { Height = 60 };
+            this.entryBox_DefaultAnswerTime = new ELEntryBox();
+            this.entryBox_PauseTime = new ELEntryBox();
+            this.entryBox_milBonus = new ELEntryBox();
+            this.entryBox_puntsPersec = new ELEntryBox();
+            this.entryBox_puntsPerAudioFull = new ELEntryBox();
+            this.groupBox_ScoringCFG = new ELGroupBox { Text = "Answer time, pause time, bonus, points a second, points for the whole track", Height = 130 };
+            ScreenLayout.Stack(this.groupBox_ScoringCFG, this.entryBox_DefaultAnswerTime, this.entryBox_PauseTime, this.entryBox_milBonus, this.entryBox_puntsPersec, this.entryBox_puntsPerAudioFull);
+            this.btn_CreateQuiz = new ELButton { Text = "Create" };
+            this.panel_DesignQuiz = new ELPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            ScreenLayout.Stack(this.panel_DesignQuiz, this.lbl_CurrQuizName, this.entryBox_qname, this.btn_LoadAQuiz, new ELLabel { Text = "Questions, playlist, order, position" }, this.entryBox_qQestionCount, this.cmb_qType, this.mode1_cmb_qType, this.qtypes_cmb_qType, this.btn_NextDiffSection, this.eLLabel1, this.elListBox1, this.groupBox_ScoringCFG, this.btn_CreateQuiz);
+            this.Controls.Add(this.panel_DesignQuiz);
+            this.btn_LoadAQuiz.Click += this.btn_LoadAQuiz_Click;
+            this.btn_NextDiffSection.Click += (sender, e) => this.AddRound();
+            this.btn_CreateQuiz.Click += this.btn_CreateQuiz_Click;
+        }
 
         static DesignAQuiz()
         {

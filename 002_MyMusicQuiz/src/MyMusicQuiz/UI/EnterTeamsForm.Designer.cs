@@ -7,7 +7,7 @@ using MyMusicQuiz.Scoring;
 
 namespace MyMusicQuiz.UI
 {
-    public class EnterTeamsForm : UserControl
+    public partial class EnterTeamsForm : UserControl
     {
         TeamMonitor teamMonitor = new TeamMonitor();
 
@@ -32,6 +32,17 @@ namespace MyMusicQuiz.UI
         private ELRichLabel elRichLabel1;
 
         private ToolTip toolTip1;
+
+        private void InitializeComponent()
+        {
+            this.elRichLabel1 = new ELRichLabel { Text = "The names of the teams" };
+            this.entryBox_Team1 = new ELEntryBox { Text = "Team 1" };
+            this.entryBox_Team2 = new ELEntryBox { Text = "Team 2" };
+            this.entryBox_Team3 = new ELEntryBox { Text = "Team 3" };
+            this.entryBox_Team4 = new ELEntryBox { Text = "Team 4" };
+            this.entryBoxes = new System.Collections.Generic.List<ELEntryBox> { this.entryBox_Team1, this.entryBox_Team2, this.entryBox_Team3, this.entryBox_Team4 };
+            ScreenLayout.Stack(this, this.elRichLabel1, this.entryBox_Team1, this.entryBox_Team2, this.entryBox_Team3, this.entryBox_Team4);
+        }
 
         static EnterTeamsForm()
         {

@@ -8,7 +8,7 @@ using MyMusicQuiz.Protection;
 
 namespace MyMusicQuiz.UI
 {
-    public class MediaLibraryWarning : Form
+    public partial class MediaLibraryWarning : Form
     {
         /// <summary> 
         /// Required designer variable.
@@ -23,6 +23,19 @@ namespace MyMusicQuiz.UI
 
         private static readonly ILog log =
             LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+        private void InitializeComponent()
+        {
+            this.elRichLabel1 = new ELRichLabel { Text = "The quiz plays the music of your media library: the audio files in your Music folder, and its playlists.", Height = 60 };
+            this.chk_DontShowAgain = new ELCheckBox { Text = "Don't show this again", Width = 200 };
+            this.btn_Continue = new ELButton { Text = "Continue" };
+            this.btn_Continue.Click += this.btn_Continue_Click;
+            this.panel1 = new ELPanel { Dock = DockStyle.Fill };
+            ScreenLayout.Stack(this.panel1, this.elRichLabel1, this.chk_DontShowAgain, this.btn_Continue);
+            this.Controls.Add(this.panel1);
+            this.Text = "Media library";
+            this.ClientSize = new System.Drawing.Size(360, 140);
+        }
 
         static MediaLibraryWarning()
         {

@@ -11,7 +11,7 @@ namespace MyMusicQuiz.UI
     /// Base form shared by the windowed and full-screen play screens; it holds the game state both
     /// of them read and update.
     /// </summary>
-    public class PlayQuiz : Form
+    public partial class PlayQuiz : Form
     {
         protected static readonly ILog log =
             LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);

@@ -8,7 +8,7 @@ using MyMusicQuiz.Scoring;
 
 namespace MyMusicQuiz.UI
 {
-    public class PlayQuizFullScreen : PlayQuiz
+    public partial class PlayQuizFullScreen : PlayQuiz
     {
         /// <summary>
         /// Required designer variable.
@@ -74,6 +74,58 @@ namespace MyMusicQuiz.UI
         private List<ELRichLabel> teamLabels;
         private List<ELButton> teamButtons;
         private List<ELButton> answerButtons;
+        private List<ELButton> winnerButtons;
+
+        private void InitializeComponent()
+        {
+            this.lbl_RoundInfo = new ELRichLabel();
+            this.lbl_Status = new ELRichLabel();
+            this.lbl_Timer = new ELRichLabel();
+            this.lbl_Info = new ELRichLabel();
+            this.lbl_Answer = new ELRichLabel();
+            this.lbl_RoundSongInfo = new ELRichLabel { Height = 120 };
+            this.lbl_team1Score = new Label();
+            this.lbl_team2Score = new Label();
+            this.lbl_team3Score = new Label();
+            this.lbl_team4Score = new Label();
+            this.teamButtons = new List<ELButton> { (this.btn_Team1 = new ELButton()), (this.btn_Team2 = new ELButton()), (this.btn_Team3 = new ELButton()), (this.btn_Team4 = new ELButton()) };
+            this.answerButtons = new List<ELButton> { (this.btn_Answer1 = new ELButton()), (this.btn_Answer2 = new ELButton()), (this.btn_Answer3 = new ELButton()), (this.btn_Answer4 = new ELButton()) };
+            this.winnerButtons = new List<ELButton> { (this.btn_tbl11_1 = new ELButton()), (this.btn_tbl11_2 = new ELButton()), (this.btn_tbl11_3 = new ELButton()), (this.btn_tbl11_4 = new ELButton()) };
+            this.container_Teams = new ELContainer { Height = 180 };
+            ScreenLayout.Stack(this.container_Teams, this.btn_Team1, this.lbl_team1Score, this.btn_Team2, this.lbl_team2Score, this.btn_Team3, this.lbl_team3Score, this.btn_Team4, this.lbl_team4Score);
+            this.container_Answers = new ELContainer { Height = 140 };
+            ScreenLayout.Stack(this.container_Answers, this.btn_Answer1, this.btn_Answer2, this.btn_Answer3, this.btn_Answer4, this.btn_Correct = new ELButton { Text = "Correct" }, this.btn_Incorrect = new ELButton { Text = "Incorrect" });
+            this.btn_ShowAnswer = new ELButton { Text = "Show answer" };
+            this.btn_tbl_StartNextRound = new ELButton { Text = "Start (S)" };
+            this.btn_ContinueAfterChooser = new ELButton { Text = "Continue (Enter)" };
+            this.btn_ReplayTrack = new ELButton { Text = "Play again (A)" };
+            this.btn_Pause = new ELButton { Text = "Stop (X)" };
+            this.btn_tbl_NoWinner = new ELButton { Text = "No winner" };
+            this.btn_ExitEarly = new ELButton { Text = "Exit early" };
+            this.panel1 = new ELPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            ScreenLayout.Stack(this.panel1, this.lbl_RoundInfo, this.lbl_Status, this.lbl_Timer, this.lbl_Info, this.lbl_Answer, this.container_Teams, this.container_Answers, this.btn_ShowAnswer, this.btn_tbl_StartNextRound, this.btn_ContinueAfterChooser, this.btn_ReplayTrack, this.btn_Pause, this.btn_tbl11_1, this.btn_tbl11_2, this.btn_tbl11_3, this.btn_tbl11_4, this.btn_tbl_NoWinner, this.lbl_RoundSongInfo, this.btn_ExitEarly);
+            this.Controls.Add(this.panel1);
+            for (int i = 0; i < 4; i++)
+            {
+                int index = i;
+                this.teamButtons[i].Click += (sender, e) => this.ChooseTeam(index);
+                this.answerButtons[i].Click += (sender, e) => this.Answer(index);
+                this.winnerButtons[i].Click += (sender, e) => this.Winner(index);
+            }
+            this.btn_Correct.Click += (sender, e) => this.Correct();
+            this.btn_Incorrect.Click += (sender, e) => this.Incorrect();
+            this.btn_ShowAnswer.Click += (sender, e) => this.ShowAnswer();
+            this.btn_tbl_StartNextRound.Click += (sender, e) => this.Run(new MyMusicQuiz.Actions.StartQuizAction());
+            this.btn_ContinueAfterChooser.Click += (sender, e) => this.Run(new MyMusicQuiz.Actions.ContinueAction());
+            this.btn_tbl_NoWinner.Click += (sender, e) => this.Run(new MyMusicQuiz.Actions.ContinueAction());
+            this.btn_ReplayTrack.Click += (sender, e) => this.Run(new MyMusicQuiz.Actions.PlayAgainAction());
+            this.btn_Pause.Click += (sender, e) => this.Run(new MyMusicQuiz.Actions.StopAction());
+            this.btn_ExitEarly.Click += (sender, e) => this.Close();
+            this.Text = "MyMusicQuiz";
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.StartPosition = FormStartPosition.Manual;
+            this.Bounds = Screen.PrimaryScreen.Bounds;
+        }
 
         static PlayQuizFullScreen()
         {

@@ -6,7 +6,7 @@ using MyMusicQuiz.Protection;
 
 namespace MyMusicQuiz.UI
 {
-    public class PlayQuizWindowed : PlayQuiz
+    public partial class PlayQuizWindowed : PlayQuiz
     {
         private System.ComponentModel.IContainer components;
 
@@ -32,6 +32,40 @@ namespace MyMusicQuiz.UI
         private ToolTip toolTip1;
         private ELButton btn_ExitEarly;
         #endregion
+
+        private void InitializeComponent()
+        {
+            this.lbl_QTypeName = new ELRichLabel();
+            this.label1 = new Label { Height = 150 };
+            this.lbl_team1Question = new ELRichLabel();
+            this.lbl_team2Question = new ELRichLabel();
+            this.lbl_team3Question = new ELRichLabel();
+            this.teamButtons = new[] { this.btn_T1 = new ELButton(), this.btn_T2 = new ELButton(), this.btn_T3 = new ELButton() };
+            this.answerButtons = new[] { this.btn_A1 = new ELButton(), this.btn_A2 = new ELButton(), this.btn_A3 = new ELButton(), this.btn_A4 = new ELButton() };
+            this.elGroupBox1 = new ELGroupBox { Text = "Multiple choice", Height = 120 };
+            ScreenLayout.Stack(this.elGroupBox1, this.answerButtons);
+            this.btn_previewTrack = new ELButton { Text = "Play again (A)" };
+            this.btn_ExitEarly = new ELButton { Text = "Exit early" };
+            this.panel1 = new ELPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            ScreenLayout.Stack(this.panel1, this.lbl_QTypeName, this.label1, this.btn_T1, this.lbl_team1Question, this.btn_T2, this.lbl_team2Question, this.btn_T3, this.lbl_team3Question, this.elGroupBox1, this.btn_previewTrack, this.btn_ExitEarly);
+            this.Controls.Add(this.panel1);
+            for (int i = 0; i < 4; i++)
+            {
+                int index = i;
+                this.answerButtons[i].Click += (sender, e) => this.Answer(index);
+                if (i < 3)
+                {
+                    this.teamButtons[i].Click += (sender, e) => this.ChooseTeam(index);
+                }
+            }
+            this.btn_previewTrack.Click += (sender, e) => this.Run(new MyMusicQuiz.Actions.PlayAgainAction());
+            this.btn_ExitEarly.Click += (sender, e) => this.Close();
+            this.Text = "MyMusicQuiz";
+            this.ClientSize = new System.Drawing.Size(520, 640);
+        }
+
+        private ELButton[] teamButtons;
+        private ELButton[] answerButtons;
 
         static PlayQuizWindowed()
         {

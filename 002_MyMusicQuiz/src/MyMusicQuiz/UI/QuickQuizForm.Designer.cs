@@ -8,7 +8,7 @@ using MyMusicQuiz.Protection;
 
 namespace MyMusicQuiz.UI
 {
-    public class QuickQuizForm : UserControl
+    public partial class QuickQuizForm : UserControl
     {
         private static readonly ILog log =
             LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
@@ -30,6 +30,20 @@ namespace MyMusicQuiz.UI
         private ELButton btn_CreateQuiz;
         private ELGroupBox groupBox1;
         private Klik.Windows.Forms.EntryLib.v1.ELStyleManager elStyleManager1;
+
+        private void InitializeComponent()
+        {
+            this.quizDifficulty1 = new MyMusicQuiz.UI.Controls.QuizDifficulty();
+            this.entryBox_year1 = new ELEntryBox();
+            this.entryBox_year2 = new ELEntryBox();
+            this.groupBox1 = new ELGroupBox { Text = "Years (from, to; may stay empty)", Height = 80 };
+            ScreenLayout.Stack(this.groupBox1, this.entryBox_year1, this.entryBox_year2);
+            this.btn_CreateQuiz = new ELButton { Text = "Create" };
+            this.btn_CreateQuiz.Click += this.btn_CreateQuiz_Click;
+            this.panel_QQ = new ELPanel { Dock = DockStyle.Fill };
+            ScreenLayout.Stack(this.panel_QQ, this.quizDifficulty1, this.groupBox1, this.btn_CreateQuiz);
+            this.Controls.Add(this.panel_QQ);
+        }
 
         static QuickQuizForm()
         {

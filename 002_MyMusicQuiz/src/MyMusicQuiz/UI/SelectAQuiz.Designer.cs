@@ -7,7 +7,7 @@ using MyMusicQuiz.Protection;
 
 namespace MyMusicQuiz.UI
 {
-    public class SelectAQuiz : UserControl
+    public partial class SelectAQuiz : UserControl
     {
         /// <summary> 
         /// Required designer variable.
@@ -26,6 +26,17 @@ namespace MyMusicQuiz.UI
         private Quiz quiz;
 
         public event StartGameEventHandler StartGame;
+
+        private void InitializeComponent()
+        {
+            this.elListBox1 = new Klik.Windows.Forms.EntryLib.v1.ELListBox { Height = 200 };
+            this.btn_SelectQuiz = new Klik.Windows.Forms.EntryLib.v1.ELButton { Text = "Select" };
+            this.btn_SelectQuiz.Click += this.btn_SelectQuiz_Click;
+            this.panel_SelectQuiz = new Klik.Windows.Forms.EntryLib.v1.ELPanel { Dock = DockStyle.Fill };
+            ScreenLayout.Stack(this.panel_SelectQuiz, this.elListBox1, this.btn_SelectQuiz);
+            this.Controls.Add(this.panel_SelectQuiz);
+            this.VisibleChanged += (sender, e) => this.elListBox1.DataSource = MyMusicQuiz.Utils.StructureUtils.AvailableQuizzes();
+        }
 
         static SelectAQuiz()
         {

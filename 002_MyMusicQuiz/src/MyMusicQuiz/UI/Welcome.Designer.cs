@@ -10,7 +10,7 @@ using MyMusicQuiz.Utils;
 
 namespace MyMusicQuiz.UI
 {
-    public class Welcome : Form
+    public partial class Welcome : Form
     {
         private static readonly ILog log =
             LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
@@ -51,6 +51,34 @@ namespace MyMusicQuiz.UI
 
         private ELStyleManager elStyleManager1;
         private ELButton btn_CheckForUpdates;
+
+        private void InitializeComponent()
+        {
+            this.toolStripMenuItem_Options = new ToolStripMenuItem("Options");
+            this.menuStrip1 = new MenuStrip();
+            this.menuStrip1.Items.Add(this.toolStripMenuItem_Options);
+            this.btn_QQ = new ELButton { Text = "Quick quiz" };
+            this.btn_designQuiz = new ELButton { Text = "Design a quiz" };
+            this.btn_SelectQuiz = new ELButton { Text = "Select a quiz" };
+            this.btn_Setup_Teams = new ELButton { Text = "Setup teams" };
+            this.btn_defaultQuiz = new ELButton { Text = "Default quiz" };
+            this.btn_Exit = new ELButton { Text = "Exit" };
+            this.panel_Buttons = new ELPanel { Dock = DockStyle.Left, Width = 150 };
+            ScreenLayout.Stack(this.panel_Buttons, this.btn_QQ, this.btn_designQuiz, this.btn_SelectQuiz, this.btn_Setup_Teams, this.btn_defaultQuiz, this.btn_Exit);
+            this.lbl_VersionInfo = new ELRichLabel { Dock = DockStyle.Bottom };
+            this.panel1 = new Panel { Dock = DockStyle.Fill };
+            this.Controls.AddRange(new Control[] { this.panel1, this.panel_Buttons, this.lbl_VersionInfo, this.menuStrip1 });
+            this.MainMenuStrip = this.menuStrip1;
+            this.ClientSize = new System.Drawing.Size(700, 480);
+            this.Text = "MyMusicQuiz";
+            this.btn_QQ.Click += (sender, e) => this.ShowControl(QuizSource.QuickQuiz, this.quickQuizForm);
+            this.btn_designQuiz.Click += (sender, e) => this.ShowControl(QuizSource.Designed, this.designAQuiz);
+            this.btn_SelectQuiz.Click += (sender, e) => this.ShowControl(QuizSource.Selected, this.selectAQuiz);
+            this.btn_Setup_Teams.Click += (sender, e) => this.ShowControl(this.quizSource, this.enterTeamsForm);
+            this.btn_defaultQuiz.Click += this.btn_defaultQuiz_Click;
+            this.btn_Exit.Click += (sender, e) => this.Close();
+            this.toolStripMenuItem_Options.Click += (sender, e) => new Options().ShowDialog(this);
+        }
 
         static Welcome()
         {
