@@ -27,7 +27,8 @@ public class StructureTests
 		prefs.QuickQuizNumRounds = 2;
 		prefs.Save();
 		Assert.Equal(2, new AppPrefs().QuickQuizNumRounds);
-		prefs.Reset();
+		prefs.QuickQuizNumRounds = 4;
+		prefs.Save();
 	}
 
 	[Fact]
@@ -49,7 +50,9 @@ public class StructureTests
 		prefs.Save();
 		DesignerQuizParams quizParams = new DesignerQuizParams();
 		StructureElement round = quizParams.AddRound();
-		prefs.Reset();
+		prefs.Reverse = 0;
+		prefs.TrackOrder = StructureElement.TrackOrder.Random;
+		prefs.Save();
 		Assert.Same(round, quizParams.Quiz.Rounds.Single());
 		Assert.Equal(new object[] { 10, 4, 2, StructureElement.TrackOrder.Sequential, StructureElement.SoundbitePosition.Random }, new object[] { round.NumQuestions, round.Duration, round.Reverse, round.Order, round.PlayPosition });
 	}

@@ -35,7 +35,7 @@ namespace MyMusicQuiz.UI
             this.panel_SelectQuiz = new Klik.Windows.Forms.EntryLib.v1.ELPanel { Dock = DockStyle.Fill };
             ScreenLayout.Stack(this.panel_SelectQuiz, this.elListBox1, this.btn_SelectQuiz);
             this.Controls.Add(this.panel_SelectQuiz);
-            this.VisibleChanged += (sender, e) => this.elListBox1.DataSource = MyMusicQuiz.Utils.StructureUtils.AvailableQuizzes();
+            this.ParentChanged += (sender, e) => this.elListBox1.DataSource = MyMusicQuiz.Utils.StructureUtils.AvailableQuizzes();
         }
 
         static SelectAQuiz()
