@@ -141,6 +141,19 @@ namespace MyMusicQuiz.UI
         }
 
         /// <summary>
+        /// The answers of a multiple choice once shown, those marked wrong disabled.
+        /// </summary>
+        protected void ShowChoices(IReadOnlyList<Button> buttons)
+        {
+            for (int i = 0; i < buttons.Count; i++)
+            {
+                buttons[i].Visible = this.game.ChoicesShown && i < this.game.Choices.Count;
+                buttons[i].Text = buttons[i].Visible ? this.game.Choices[i] : "";
+                buttons[i].Enabled = !this.game.IncorrectChoices.Contains(i);
+            }
+        }
+
+        /// <summary>
         /// Shows the game; the play screens fill it in.
         /// </summary>
         protected virtual void ShowGame()

@@ -18,26 +18,17 @@ namespace MyMusicQuiz.UI
 
         protected override void ShowGame()
         {
-            if (this.Game == null || this.label1 == null)
-            {
-                return;
-            }
             string[] lines = this.GameLines;
             this.lbl_QTypeName.Text = lines[0];
             this.label1.Text = string.Join("\n", lines, 1, lines.Length - 1);
             ELRichLabel[] scores = { this.lbl_team1Question, this.lbl_team2Question, this.lbl_team3Question };
-            for (int i = 0; i < 4; i++)
+            this.ShowChoices(this.answerButtons);
+            for (int i = 0; i < 3; i++)
             {
-                if (i < 3)
-                {
-                    this.teamButtons[i].Visible = i < this.players.Count;
-                    this.teamButtons[i].Text = i < this.players.Count ? this.players[i].Name : "";
-                    this.teamButtons[i].Enabled = this.teamChoosing < 0;
-                    scores[i].Text = this.ScoreText(i);
-                }
-                this.answerButtons[i].Visible = this.Game.ChoicesShown && i < this.Game.Choices.Count;
-                this.answerButtons[i].Text = this.answerButtons[i].Visible ? this.Game.Choices[i] : "";
-                this.answerButtons[i].Enabled = !this.Game.IncorrectChoices.Contains(i);
+                this.teamButtons[i].Visible = i < this.players.Count;
+                this.teamButtons[i].Text = i < this.players.Count ? this.players[i].Name : "";
+                this.teamButtons[i].Enabled = this.teamChoosing < 0;
+                scores[i].Text = this.ScoreText(i);
             }
         }
     }
