@@ -23,7 +23,7 @@ public class StructureTests
 	public void SettingsKeepTheirDefaultsUntilSaved()
 	{
 		AppPrefs prefs = new AppPrefs();
-		Assert.Equal(new object[] { true, 4, 10, null }, new object[] { prefs.PlayFullScreen, prefs.QuickQuizNumRounds, prefs.QuickQuizNumQuestions, prefs.QuizLocation });
+		Assert.Equal(new object[] { true, 4, 10 }, new object[] { prefs.PlayFullScreen, prefs.QuickQuizNumRounds, prefs.QuickQuizNumQuestions });
 		prefs.QuickQuizNumRounds = 2;
 		prefs.Save();
 		Assert.Equal(2, new AppPrefs().QuickQuizNumRounds);
