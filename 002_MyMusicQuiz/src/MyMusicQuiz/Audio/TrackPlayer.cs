@@ -53,12 +53,6 @@ namespace MyMusicQuiz.Audio
 			this.mediaPlayer.Volume(this.volume);
 		}
 
-		public void Dispose()
-		{
-			this.Stop();
-			this.mediaPlayer.Dispose();
-		}
-
 		private void Finish(object timer)
 		{
 			lock (this.mediaPlayer)

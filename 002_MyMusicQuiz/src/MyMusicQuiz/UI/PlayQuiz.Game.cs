@@ -23,13 +23,6 @@ namespace MyMusicQuiz.UI
         private DateTime readyAt;
         private bool showAnswer;
 
-        /// <summary>
-        /// For the designer only.
-        /// </summary>
-        protected PlayQuiz()
-        {
-        }
-
         protected PlayQuiz(Quiz quiz, List<Player> players)
         {
             this.quiz = quiz;
