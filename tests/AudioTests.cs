@@ -39,6 +39,7 @@ public class AudioTests
 	public void PlayerPrimesPlaysAndStopsTheTrack()
 	{
 		PlayList all = this.info.GetPlaylist(StructureElement.PlaylistType.AllMusic, null);
+		Assert.Equal(new[] { typeof(MSMediaPlayer).FullName, typeof(MSMediaPlayer).FullName }, new[] { MediaPlayerFactory.PlayerType, MediaPlayerFactory.InfoType });
 		IMediaPlayer player = MediaPlayerFactory.GetMediaPlayer();
 		WindowsMediaPlayer wmp = (WindowsMediaPlayer)typeof(MSMediaPlayer).GetField("player", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(player);
 		player.TrackProperties = new TrackPlayProperties { Track = this.info.TrackInfo(all, 2), StartPosition = 0.5, Rate = -1 };
