@@ -9,7 +9,7 @@ namespace Lorroro.Services
 	public class ServiceManager
 	{
 		private ArrayList serviceList = new ArrayList();
-		private Hashtable serviceList2 = new Hashtable();
+		private Hashtable serviceTable = new Hashtable();
 		private static object syncLock = new object();
 		private static ServiceManager sm = null;
 
@@ -35,9 +35,9 @@ namespace Lorroro.Services
 		{
 			lock (syncLock)
 			{
-				serviceList.Remove(serviceList2[service.GetType()]);
+				serviceList.Remove(serviceTable[service.GetType()]);
 				serviceList.Add(service);
-				serviceList2[service.GetType()] = service;
+				serviceTable[service.GetType()] = service;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Lorroro.Services
 		{
 			lock (syncLock)
 			{
-				return (IService)serviceList2[type];
+				return (IService)serviceTable[type];
 			}
 		}
 	}

@@ -18,7 +18,7 @@ namespace MyMusicQuiz.Audio
         /// <summary>
         /// The playlist is looked up by its type together with its name.
         /// </summary>
-        PlayList GetPlaylist(StructureElement.PlaylistType type, string playllistName);
+        PlayList GetPlaylist(StructureElement.PlaylistType type, string playlistName);
         MediaTrackInfo TrackInfo(PlayList playlist, int track);
 
         void CreatePlaylistFromPath(string playlistName, string path);
