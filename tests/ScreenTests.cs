@@ -59,7 +59,7 @@ public class ScreenTests
 			Ui.Click(design, "btn_CreateQuiz");
 			Assert.Equal("Enter a name for the quiz.", Ui.Seen);
 			Ui.Get<TextBox>(design, "entryBox_qname").Text = "Designed";
-			Ui.Get<TextBox>(design, "entryBox_qQestionCount").Text = "2";
+			Ui.Get<TextBox>(design, "entryBox_qQuestionCount").Text = "2";
 			Ui.Get<TextBox>(design, "entryBox_milBonus").Text = "50";
 			Ui.Click(design, "btn_NextDiffSection");
 			Ui.Click(design, "btn_CreateQuiz");

@@ -31,11 +31,11 @@ namespace MyMusicQuiz.UI
         private ELButton btn_CreateQuiz;
         private ELButton btn_LoadAQuiz;
         private ELEntryBox entryBox_qPlayCount;
-        private ELEntryBox entryBox_qQestionCount;
+        private ELEntryBox entryBox_qQuestionCount;
         private ELStyleManager elStyleManager1;
         private ELComboBox cmb_qType;
-        private ELComboBox mode1_cmb_qType;
-        private ELComboBox qtypes_cmb_qType;
+        private ELComboBox cmb_qOrder;
+        private ELComboBox cmb_qPosition;
 
         private ELEntryBox entryBox_DefaultAnswerTime;
         private ELEntryBox entryBox_PauseTime;
@@ -61,7 +61,7 @@ namespace MyMusicQuiz.UI
         private static readonly ILog log =
             LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
-        private IMediaInfo _mip;
+        private IMediaInfo _mediaInfo;
 
         private List<string> availableQuizRounds;
 
@@ -73,17 +73,17 @@ namespace MyMusicQuiz.UI
         private DesignerPrefs prefs;
         private string _selectedDirectory;
         private bool _selectionComplete;
-        private Quiz q;
+        private Quiz quiz;
 
         private void InitializeComponent()
         {
             this.lbl_CurrQuizName = new ELLabel { Text = UNTITLED };
             this.entryBox_qname = new ELEntryBox();
             this.btn_LoadAQuiz = new ELButton { Text = "Load the quiz of this name" };
-            this.entryBox_qQestionCount = new ELEntryBox { Text = "10" };
+            this.entryBox_qQuestionCount = new ELEntryBox { Text = "10" };
             this.cmb_qType = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            this.mode1_cmb_qType = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = System.Enum.GetValues(typeof(StructureElement.TrackOrder)) };
-            this.qtypes_cmb_qType = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = System.Enum.GetValues(typeof(StructureElement.SoundbitePosition)) };
+            this.cmb_qOrder = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = System.Enum.GetValues(typeof(StructureElement.TrackOrder)) };
+            this.cmb_qPosition = new ELComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = System.Enum.GetValues(typeof(StructureElement.SoundbitePosition)) };
             this.btn_NextDiffSection = new ELButton { Text = "Next round" };
             this.eLLabel1 = new ELLabel { Text = "Rounds" };
             this.elListBox1 = new ELListBox { Height = 60 };
@@ -96,7 +96,7 @@ namespace MyMusicQuiz.UI
             ScreenLayout.Stack(this.groupBox_ScoringCFG, this.entryBox_DefaultAnswerTime, this.entryBox_PauseTime, this.entryBox_milBonus, this.entryBox_puntsPersec, this.entryBox_puntsPerAudioFull);
             this.btn_CreateQuiz = new ELButton { Text = "Create" };
             this.panel_DesignQuiz = new ELPanel { Dock = DockStyle.Fill, AutoScroll = true };
-            ScreenLayout.Stack(this.panel_DesignQuiz, this.lbl_CurrQuizName, this.entryBox_qname, this.btn_LoadAQuiz, new ELLabel { Text = "Questions, playlist, order, position" }, this.entryBox_qQestionCount, this.cmb_qType, this.mode1_cmb_qType, this.qtypes_cmb_qType, this.btn_NextDiffSection, this.eLLabel1, this.elListBox1, this.groupBox_ScoringCFG, this.btn_CreateQuiz);
+            ScreenLayout.Stack(this.panel_DesignQuiz, this.lbl_CurrQuizName, this.entryBox_qname, this.btn_LoadAQuiz, new ELLabel { Text = "Questions, playlist, order, position" }, this.entryBox_qQuestionCount, this.cmb_qType, this.cmb_qOrder, this.cmb_qPosition, this.btn_NextDiffSection, this.eLLabel1, this.elListBox1, this.groupBox_ScoringCFG, this.btn_CreateQuiz);
             this.Controls.Add(this.panel_DesignQuiz);
             this.btn_LoadAQuiz.Click += this.btn_LoadAQuiz_Click;
             this.btn_NextDiffSection.Click += (sender, e) => this.AddRound();
@@ -111,7 +111,7 @@ namespace MyMusicQuiz.UI
 
         public Quiz Quiz
         {
-            get { return q; }
+            get { return quiz; }
         }
     }
 }

@@ -20,9 +20,9 @@ namespace MyMusicQuiz.UI
         public DesignAQuiz()
         {
             this.InitializeComponent();
-            this._mip = MediaPlayerFactory.GetMediaInfo();
+            this._mediaInfo = MediaPlayerFactory.GetMediaInfo();
             this.cmb_qType.Items.Add(ALL_MUSIC);
-            this.cmb_qType.Items.AddRange(this._mip.AvailablePlaylists.ToArray());
+            this.cmb_qType.Items.AddRange(this._mediaInfo.AvailablePlaylists.ToArray());
             this.cmb_qType.SelectedIndex = 0;
             this.quizParamUtil = new DesignerQuizParams();
             ELEntryBox[] scoring = this.ScoringEntries;
@@ -44,7 +44,7 @@ namespace MyMusicQuiz.UI
         private bool AddRound()
         {
             int questions;
-            if (!int.TryParse(this.entryBox_qQestionCount.Text, out questions) || questions < 1)
+            if (!int.TryParse(this.entryBox_qQuestionCount.Text, out questions) || questions < 1)
             {
                 FBMessageBox.Show("Enter the number of questions.", "Design a quiz", MessageBoxButtons.OK);
                 return false;
@@ -54,8 +54,8 @@ namespace MyMusicQuiz.UI
             bool allMusic = this.cmb_qType.SelectedIndex == 0;
             round.Type = allMusic ? StructureElement.PlaylistType.AllMusic : StructureElement.PlaylistType.Playlist;
             round.PlaylistName = allMusic ? null : (string)this.cmb_qType.SelectedItem;
-            round.Order = (StructureElement.TrackOrder)this.mode1_cmb_qType.SelectedItem;
-            round.PlayPosition = (StructureElement.SoundbitePosition)this.qtypes_cmb_qType.SelectedItem;
+            round.Order = (StructureElement.TrackOrder)this.cmb_qOrder.SelectedItem;
+            round.PlayPosition = (StructureElement.SoundbitePosition)this.cmb_qPosition.SelectedItem;
             this.ShowRound(round);
             return true;
         }
@@ -109,10 +109,10 @@ namespace MyMusicQuiz.UI
             this.scoreConfig.PointsPerSecond = values[3];
             this.scoreConfig.PointsPerFullAudio = values[4];
             this.scoreConfig.Save();
-            this.q = this.quizParamUtil.Quiz;
-            this.q.Name = this.entryBox_qname.Text.Trim();
-            this.lbl_CurrQuizName.Text = this.q.Name;
-            StructureUtils.SaveQuiz(this.q);
+            this.quiz = this.quizParamUtil.Quiz;
+            this.quiz.Name = this.entryBox_qname.Text.Trim();
+            this.lbl_CurrQuizName.Text = this.quiz.Name;
+            StructureUtils.SaveQuiz(this.quiz);
             this.StartGame?.Invoke(this, EventArgs.Empty);
         }
     }
