@@ -28,10 +28,10 @@ namespace MyMusicQuiz.UI
 
         private Klik.Windows.Forms.Resizer formResizer;
 
-        private ELButton btn_tbl11_1;
-        private ELButton btn_tbl11_2;
-        private ELButton btn_tbl11_3;
-        private ELButton btn_tbl11_4;
+        private ELButton btn_tbl_Winner1;
+        private ELButton btn_tbl_Winner2;
+        private ELButton btn_tbl_Winner3;
+        private ELButton btn_tbl_Winner4;
         private ELButton btn_tbl_NoWinner;
         private ELButton btn_tbl_StartNextRound;
 
@@ -90,7 +90,7 @@ namespace MyMusicQuiz.UI
             this.lbl_team4Score = new Label();
             this.teamButtons = new List<ELButton> { (this.btn_Team1 = new ELButton()), (this.btn_Team2 = new ELButton()), (this.btn_Team3 = new ELButton()), (this.btn_Team4 = new ELButton()) };
             this.answerButtons = new List<ELButton> { (this.btn_Answer1 = new ELButton()), (this.btn_Answer2 = new ELButton()), (this.btn_Answer3 = new ELButton()), (this.btn_Answer4 = new ELButton()) };
-            this.winnerButtons = new List<ELButton> { (this.btn_tbl11_1 = new ELButton()), (this.btn_tbl11_2 = new ELButton()), (this.btn_tbl11_3 = new ELButton()), (this.btn_tbl11_4 = new ELButton()) };
+            this.winnerButtons = new List<ELButton> { (this.btn_tbl_Winner1 = new ELButton()), (this.btn_tbl_Winner2 = new ELButton()), (this.btn_tbl_Winner3 = new ELButton()), (this.btn_tbl_Winner4 = new ELButton()) };
             this.container_Teams = new ELContainer { Height = 180 };
             ScreenLayout.Stack(this.container_Teams, this.btn_Team1, this.lbl_team1Score, this.btn_Team2, this.lbl_team2Score, this.btn_Team3, this.lbl_team3Score, this.btn_Team4, this.lbl_team4Score);
             this.container_Answers = new ELContainer { Height = 140 };
@@ -103,7 +103,7 @@ namespace MyMusicQuiz.UI
             this.btn_tbl_NoWinner = new ELButton { Text = "No winner" };
             this.btn_ExitEarly = new ELButton { Text = "Exit early" };
             this.panel1 = new ELPanel { Dock = DockStyle.Fill, AutoScroll = true };
-            ScreenLayout.Stack(this.panel1, this.lbl_RoundInfo, this.lbl_Status, this.lbl_Timer, this.lbl_Info, this.lbl_Answer, this.container_Teams, this.container_Answers, this.btn_ShowAnswer, this.btn_tbl_StartNextRound, this.btn_ContinueAfterChooser, this.btn_ReplayTrack, this.btn_Pause, this.btn_tbl11_1, this.btn_tbl11_2, this.btn_tbl11_3, this.btn_tbl11_4, this.btn_tbl_NoWinner, this.lbl_RoundSongInfo, this.btn_ExitEarly);
+            ScreenLayout.Stack(this.panel1, this.lbl_RoundInfo, this.lbl_Status, this.lbl_Timer, this.lbl_Info, this.lbl_Answer, this.container_Teams, this.container_Answers, this.btn_ShowAnswer, this.btn_tbl_StartNextRound, this.btn_ContinueAfterChooser, this.btn_ReplayTrack, this.btn_Pause, this.btn_tbl_Winner1, this.btn_tbl_Winner2, this.btn_tbl_Winner3, this.btn_tbl_Winner4, this.btn_tbl_NoWinner, this.lbl_RoundSongInfo, this.btn_ExitEarly);
             this.Controls.Add(this.panel1);
             for (int i = 0; i < 4; i++)
             {
