@@ -9,8 +9,8 @@ namespace Sounds
 	internal class SoundEffectPlayer
 	{
 		private static readonly ILog log;
-		private SoundPlayer firstSound;
-		private SoundPlayer secondSound;
+		private SoundPlayer correctSound;
+		private SoundPlayer wrongSound;
 
 		static SoundEffectPlayer()
 		{
@@ -24,18 +24,18 @@ namespace Sounds
 		public SoundEffectPlayer()
 		{
 			string folder = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SoundEffectPlayer).Assembly.Location), "Sounds");
-			this.firstSound = new SoundPlayer(System.IO.Path.Combine(folder, "correct.wav"));
-			this.secondSound = new SoundPlayer(System.IO.Path.Combine(folder, "wrong.wav"));
+			this.correctSound = new SoundPlayer(System.IO.Path.Combine(folder, "correct.wav"));
+			this.wrongSound = new SoundPlayer(System.IO.Path.Combine(folder, "wrong.wav"));
 		}
 
-		public void PlayFirstSound()
+		public void PlayCorrectSound()
 		{
-			Play(this.firstSound);
+			Play(this.correctSound);
 		}
 
-		public void PlaySecondSound()
+		public void PlayWrongSound()
 		{
-			Play(this.secondSound);
+			Play(this.wrongSound);
 		}
 
 		private static void Play(SoundPlayer sound)

@@ -188,7 +188,7 @@ namespace MyMusicQuiz.UI
         {
             if (team < this.players.Count)
             {
-                this.sounds.PlayFirstSound();
+                this.sounds.PlayCorrectSound();
                 this.teamChoosing = -1;
                 this.showAnswer = true;
                 this.Run(new TagTeamScoreAction(team));
@@ -200,7 +200,7 @@ namespace MyMusicQuiz.UI
         /// </summary>
         protected void Incorrect()
         {
-            this.sounds.PlaySecondSound();
+            this.sounds.PlayWrongSound();
             this.teamChoosing = -1;
             this.ShowGame();
         }
