@@ -3,27 +3,27 @@ using System;
 namespace MyMusicQuiz.Actions
 {
     /// <summary>
-    /// Carries a value and two option flags for building a multiple-choice question.
+    /// Carries a count and two option flags for building a multiple-choice question.
     /// </summary>
     public class MakeMultipleChoiceAction : Action
     {
-        private int value;
-        private bool firstOption;
-        private bool secondOption;
+        private int count;
+        private bool titles;
+        private bool artists;
 
         /// <summary>
-        /// value choices, shown by title (firstOption), by artist (secondOption) or both.
+        /// count choices, shown by title, by artist or both.
         /// </summary>
-        public MakeMultipleChoiceAction(int value, bool firstOption, bool secondOption)
+        public MakeMultipleChoiceAction(int count, bool titles, bool artists)
         {
-            this.value = value;
-            this.firstOption = firstOption;
-            this.secondOption = secondOption;
+            this.count = count;
+            this.titles = titles;
+            this.artists = artists;
         }
 
         public override void run()
         {
-            Game.MakeMultipleChoice(this.value, this.firstOption, this.secondOption);
+            Game.MakeMultipleChoice(this.count, this.titles, this.artists);
         }
     }
 }
