@@ -13,8 +13,8 @@ namespace MyMusicQuiz.Application
 		private IContainer components;
 		private ELPanel panel;
 		private ELRichLabel messageLabel;
-		private ELButton firstButton;
-		private ELButton secondButton;
+		private ELButton continueButton;
+		private ELButton exitButton;
 		private ELStyleManager styleManager;
 		private bool firstFlag;
 		private bool secondFlag;
@@ -27,10 +27,10 @@ namespace MyMusicQuiz.Application
 		{
 			this.monitorInfo = monitorInfo;
 			this.messageLabel = new ELRichLabel { Text = monitorInfo.EMsg + "\n" + monitorInfo.LInfo, Dock = DockStyle.Fill };
-			this.firstButton = new ELButton { Text = "Continue", DialogResult = DialogResult.OK, Dock = DockStyle.Left };
-			this.secondButton = new ELButton { Text = "Exit", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
+			this.continueButton = new ELButton { Text = "Continue", DialogResult = DialogResult.OK, Dock = DockStyle.Left };
+			this.exitButton = new ELButton { Text = "Exit", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
 			this.panel = new ELPanel { Dock = DockStyle.Bottom, Height = 30 };
-			this.panel.Controls.AddRange(new Control[] { this.firstButton, this.secondButton });
+			this.panel.Controls.AddRange(new Control[] { this.continueButton, this.exitButton });
 			this.Controls.AddRange(new Control[] { this.messageLabel, this.panel });
 			this.Text = "MyMusicQuiz";
 			this.ClientSize = new System.Drawing.Size(360, 120);
